@@ -168,6 +168,7 @@ namespace SeisView
             this.MI_Exit.Name = "MI_Exit";
             this.MI_Exit.Size = new System.Drawing.Size(159, 22);
             this.MI_Exit.Text = "退出(&E)";
+            this.MI_Exit.Click += new System.EventHandler(this.MI_Exit_Click);
             // 
             // toolStripSeparator3
             // 

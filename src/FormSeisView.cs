@@ -173,9 +173,10 @@ namespace SeisView
         private void MI_OpenSegy_Click(object sender, EventArgs e)
         {
             string segyfile = seisFrame.OpenSegy();
-            // Runs even when the dialog was cancelled or returned an empty name. The sliders are
-            // then reset from SeisDrawArgs, while the window title is left unchanged.
-            this.initialScale(SeisDrawArgs);
+            // Runs even when the dialog was cancelled or returned an empty name. The form takes
+            // the frame's args object, the one the sliders change, and resets the sliders from it,
+            // while the window title is left unchanged.
+            this.initialScale(SeisDrawArgs = seisFrame.SeisDrawArgs ?? SeisDrawArgs);
             if (!string.IsNullOrEmpty(segyfile))
                 this.Text = "SeisView - " + segyfile;
         }
@@ -264,6 +265,11 @@ namespace SeisView
             this.Close();
         }
 
+        private void MI_Exit_Click(object sender, EventArgs e)
+        {
+            RemoveAllForm();
+        }
+
         private void CloseSegy()
         {
             if (seisFrame != null)
@@ -349,11 +355,10 @@ namespace SeisView
         /// </summary>
         private void seisFrame_OnOpenSegyChanged(object sender, EventArgs e)
         {
-            // Called when a section opens or closes. With nothing loaded, the File menu is
-            // disabled as well, which also blocks its open items until a section is loaded again.
+            // Called when a section opens or closes. With nothing loaded, only what needs a section
+            // is disabled; the File menu stays enabled so that another file can be opened.
             if (seisFrame == null || seisFrame.Segy == null)
             {
-                MI_File.Enabled = false;
                 MI_CloseSegy.Enabled = false;
                 btnDispSetting.Enabled = false;
                 btnAxisSetting.Enabled = false;
