@@ -23,9 +23,11 @@ namespace SeisMap.Axes
         [Browsable(false)]
         public float Scale { get; set; } = 10f;
 
+        [Category("时间轴")]
         public bool Visible { get; set; } = true;
 
         /// <summary>ms from one tick to the next</summary>
+        [Category("时间轴")]
         public int TickStep { get; set; } = 100;
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 
 namespace SeisMap.Axes
@@ -15,9 +16,11 @@ namespace SeisMap.Axes
         /// <summary>pixels the axis takes at the top</summary>
         public const int Height = 24;
 
+        [Category("道轴")]
         public bool Visible { get; set; } = true;
 
         /// <summary>traces from one label to the next</summary>
+        [Category("道轴")]
         public int LabelStep { get; set; } = 10;
 
         /// <summary>
