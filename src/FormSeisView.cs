@@ -240,7 +240,7 @@ namespace SeisView
                 // Takes the frame's current draw settings so a reopened section keeps the user's
                 // last scales. It falls back to the defaults when the frame has none.
                 SeisDrawArgs = seisFrame.SeisDrawArgs ?? SeisMap.Layers.Seis.SeisDrawArgs.Default;
-                lastScrollPos = new Point(seisFrame.ScrollPosition.X, seisFrame.ScrollPosition.Y);
+                lastScrollPos = seisFrame.ScrollPosition;
                 if (seisFrame.IsOpenSegy) //清空上一个剖面
                     seisFrame.CloseSegy();
             }
