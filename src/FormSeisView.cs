@@ -146,7 +146,7 @@ namespace SeisView
 
         void seisFrameZoomChanged(object sender, ZoomChangedEventArgs e)
         {
-            if (e != null) setSlider(e.CurrentZoomArgses);
+            if (e != null) setSlider(e.CurrentZoomArgs);
         }
 
         private void setSlider(ZoomArgs args)

@@ -8,10 +8,10 @@ namespace SeisMap.SeisPlot.Events
     {
         public ZoomChangedEventArgs(ZoomArgs zoomArgs)
         {
-            CurrentZoomArgses = zoomArgs;
+            CurrentZoomArgs = zoomArgs;
         }
 
-        public ZoomArgs CurrentZoomArgses { get; private set; }
+        public ZoomArgs CurrentZoomArgs { get; private set; }
     }
 
     public class SeisViewMouseEventArgs : MouseEventArgs
